@@ -6,8 +6,6 @@ using System.Xml.Linq;
 using CSAudioConverter;
 using System.Diagnostics;
 using System.Reflection;
-using Options.Core;
-using Options;
 
 namespace AudioConverter
 {
@@ -1691,7 +1689,7 @@ namespace AudioConverter
 
                 toolStripStatusItems.Text = t.ToString() + " Items";
                 toolStripStatusLength.Text = TimeSpan.FromSeconds(ts).ToString(@"hh\:mm\:ss");
-                toolStripStatusSize.Text = Core.Core.SizeSuffix(tl, 1);
+                toolStripStatusSize.Text = Core.Funs.SizeSuffix(tl, 1);
                 // Saving here keeps the persisted list in step with each add, remove and clear
                 // that calls this method.
                 listViewPlus1.SaveData(null);
