@@ -2202,6 +2202,7 @@ namespace AudioConverter
                 _pause = false;
                  // Switches to the fourth tab, Log, so the progress messages are visible.
                  tabControl1.SelectedIndex = 3; 
+                DoStartEvents();
 
                 foreach (string SourceMediaFile in _sourceFiles.Files)
                 {
@@ -2432,6 +2433,12 @@ namespace AudioConverter
                 string DefaultPCOperations = cboPCOperations.Text;
                 if (OpenDestinationFolderWhenFinished) Process.Start("explorer.exe", txtDestinationPath.Text);
                 if (EventWhenFinished) Process.Start(EventWhenFinishedCommand);
+                // The PC operation goes to Windows' own commands.
+                if (DefaultPCOperations == "Shutdown") Process.Start("shutdown.exe", "/s /t 0");
+                if (DefaultPCOperations == "Reboot") Process.Start("shutdown.exe", "/r /t 0");
+                if (DefaultPCOperations == "Sleep") Process.Start("rundll32.exe", "powrprof.dll,SetSuspendState 0,1,0");
+                if (DefaultPCOperations == "Hibernate") Process.Start("shutdown.exe", "/h");
+                if (DefaultPCOperations == "Logout") Process.Start("shutdown.exe", "/l");
             }
             catch (Exception ex)
             {

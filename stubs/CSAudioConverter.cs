@@ -192,7 +192,7 @@ namespace CSAudioConverter
             switch (Format)
             {
                 case Format.AAC: return new[] { "-c:a", "aac", "-b:a", bitrate, "-f", "adts" };
-                case Format.MP2: return new[] { "-c:a", "mp2", "-b:a", bitrate, "-f", "mp3" };
+                case Format.MP2: return new[] { "-c:a", "mp2", "-b:a", bitrate, "-f", "mp2" };
                 case Format.MP3: return new[] { "-c:a", "libmp3lame", "-b:a", bitrate, "-f", "mp3" };
                 case Format.OGG: return new[] { "-c:a", "libvorbis", "-b:a", bitrate, "-f", "ogg" };
                 case Format.WMA: return new[] { "-c:a", "wmav2", "-b:a", bitrate, "-f", "asf" };
@@ -235,10 +235,18 @@ namespace CSAudioConverter
                 { "Comment", TagComment }, { "Copyright", TagCopyright }, { "Track", TagTrack.ToString() },
                 { "Genre", string.Join("; ", TagGenres) }, { "Composer", string.Join("; ", TagComposers) }
             };
-            string format = Probe(path)?["format_name"] ?? "";
+            Dictionary<string, string> info = Probe(path);
+            string format = info == null ? "" : info["format_name"];
+            // Neither ffmpeg's APE nor its MP2 muxer writes tags: an APEv2 tag goes at the end of
+            // a Monkey's Audio file, an ID3v2 tag before the MP2 frames.
             if (format == "ape")
             {
                 WriteApeTag(path, tags);
+                return;
+            }
+            if (info != null && info["codec_name"] == "mp2")
+            {
+                WriteId3v2Tag(path, tags);
                 return;
             }
             string temp = path + ".tag.tmp";
@@ -249,6 +257,45 @@ namespace CSAudioConverter
             Shell.Run("ffmpeg", args.ToArray());
             File.Delete(path);
             File.Move(temp, path);
+        }
+
+        /// <summary>Replaces the ID3v2.4 tag at the start of the file with one that holds these items.</summary>
+        static void WriteId3v2Tag(string path, Dictionary<string, string> tags)
+        {
+            var frameIds = new Dictionary<string, string>
+            {
+                { "Title", "TIT2" }, { "Artist", "TPE1" }, { "Album", "TALB" }, { "Year", "TDRC" }, { "Comment", "COMM" },
+                { "Copyright", "TCOP" }, { "Track", "TRCK" }, { "Genre", "TCON" }, { "Composer", "TCOM" }
+            };
+            byte[] data = File.ReadAllBytes(path);
+            int start = data.Length >= 10 && data[0] == 'I' && data[1] == 'D' && data[2] == '3' ? 10 + SyncSafe(data, 6) : 0;
+            var frames = new MemoryStream();
+            foreach (var tag in tags.Where(t => !string.IsNullOrEmpty(t.Value)))
+            {
+                // Text frames: UTF-8 (3) and the text; COMM adds a language and an empty description.
+                byte[] text = System.Text.Encoding.UTF8.GetBytes((tag.Key == "Comment" ? "eng\0" : "") + tag.Value);
+                frames.Write(System.Text.Encoding.ASCII.GetBytes(frameIds[tag.Key]), 0, 4);
+                frames.Write(SyncSafe(text.Length + 1), 0, 4);
+                frames.Write(new byte[] { 0, 0, 3 }, 0, 3);
+                frames.Write(text, 0, text.Length);
+            }
+            using (var stream = new FileStream(path, FileMode.Create))
+            {
+                stream.Write(new byte[] { (byte)'I', (byte)'D', (byte)'3', 4, 0, 0 }, 0, 6);
+                stream.Write(SyncSafe((int)frames.Length), 0, 4);
+                frames.WriteTo(stream);
+                stream.Write(data, start, data.Length - start);
+            }
+        }
+
+        static byte[] SyncSafe(int value)
+        {
+            return new[] { (byte)((value >> 21) & 0x7F), (byte)((value >> 14) & 0x7F), (byte)((value >> 7) & 0x7F), (byte)(value & 0x7F) };
+        }
+
+        static int SyncSafe(byte[] data, int offset)
+        {
+            return (data[offset] << 21) | (data[offset + 1] << 14) | (data[offset + 2] << 7) | data[offset + 3];
         }
 
         /// <summary>Replaces the APEv2 tag at the end of the file with one that holds these items.</summary>

@@ -69,19 +69,20 @@ namespace Stubs
         }
 
         /// <summary>
-        /// ffprobe's view of a file: "duration", "format_name" and "tag:key" (keys in lower case),
+        /// ffprobe's view of a file: "duration", "format_name", the first stream's "codec_name" and
+        /// "tag:key" (keys in lower case),
         /// or null when it has no audio stream.
         /// </summary>
         public static Dictionary<string, string> Probe(string file)
         {
             if (!File.Exists(file)) return null;
-            string output = Shell.Run("ffprobe", "-v", "error", "-show_entries", "format=duration,format_name:format_tags:stream=codec_type", "-of", "default=nw=1", Shell.Native(file));
+            string output = Shell.Run("ffprobe", "-v", "error", "-show_entries", "format=duration,format_name:format_tags:stream=codec_type,codec_name:stream_tags", "-of", "default=nw=1", Shell.Native(file));
             if (!output.Contains("codec_type=audio")) return null;
             var info = new Dictionary<string, string>();
             foreach (string line in output.Split('\n'))
             {
                 int eq = line.IndexOf('=');
-                if (eq > 0) info[line.Substring(0, eq).ToLowerInvariant()] = line.Substring(eq + 1).TrimEnd('\r');
+                if (eq > 0 && !info.ContainsKey(line.Substring(0, eq).ToLowerInvariant())) info[line.Substring(0, eq).ToLowerInvariant()] = line.Substring(eq + 1).TrimEnd('\r');
             }
             return info;
         }

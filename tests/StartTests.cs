@@ -41,7 +41,7 @@ namespace AudioConverter.Tests
             Ui.Start(main =>
             {
                 ListView list = Ui.List(main);
-                Assert.Equal(1, list.Items.Count);
+                Assert.Single(list.Items);
                 Assert.Equal(tone, Ui.Cell(list, 0, "File"));
                 Assert.Equal(0, list.Columns["Size"].Width);
                 Ui.Call(main, "DisplayViewMenu");

@@ -62,7 +62,7 @@ namespace AudioConverter.Tests
         /// <summary>ffprobe's format and first stream facts: format_name, duration, sample_rate, channels, codec_name and tag:key (lower case).</summary>
         public static Dictionary<string, string> Probe(string file)
         {
-            string output = Run("ffprobe", "-v", "error", "-show_entries", "format=format_name,duration:format_tags:stream=sample_rate,channels,codec_name", "-of", "default=nw=1", file);
+            string output = Run("ffprobe", "-v", "error", "-show_entries", "format=format_name,duration:format_tags:stream=sample_rate,channels,codec_name:stream_tags", "-of", "default=nw=1", file);
             var info = new Dictionary<string, string>();
             foreach (string line in output.Split('\n').Where(l => l.Contains("=")))
             {

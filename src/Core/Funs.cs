@@ -13,7 +13,8 @@ namespace Core
 
         /// <summary>
         /// The folder of Log/SaveToLogPath, or the Log folder beside Options.xml while that is
-        /// unset or unreadable. Always ends with a backslash.
+        /// unset or unreadable. It ends with a separator, and uses the system's separators, since
+        /// frmMain hands it to explorer.exe (Mono's command line takes a backslash as an escape).
         /// </summary>
         public static string GetLogPath()
         {
@@ -26,7 +27,7 @@ namespace Core
             catch (Exception)
             {
             }
-            return path;
+            return path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>
