@@ -1216,7 +1216,7 @@ namespace AudioConverter
 
                 int tmpIndex = -1;
 
-                foreach (ListViewItem item in listViewPlus1.Items)
+                foreach (ListViewItem item in new System.Collections.ArrayList(listViewPlus1.Items))
                 {
                     tmpIndex = item.Index;
                     listViewPlus1.Items.Remove(item);
