@@ -1578,7 +1578,7 @@ namespace AudioConverter
 
                 this.Text = AppName + " " + v.Major + "." + v.Minor;
                 this.Height = 900; 
-                lblTitle.Text = AppName;
+                lblTitle.Text = TitleText;
                 
                 pnlTitle.BackColor = titleBackground;
                 lblTitle.ForeColor = titleText;

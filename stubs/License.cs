@@ -22,7 +22,10 @@ namespace License
         {
             if (onlyWhenUnregistered && CheckLic()) return;
             Form notice = new Form { Text = "Registration", Size = new Size(360, 140), StartPosition = FormStartPosition.CenterParent, Name = "frmRegistration" };
+            var close = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            close.Click += (s, e) => notice.Close();
             notice.Controls.Add(new Label { Text = "This copy is not registered (" + description + ").", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            notice.Controls.Add(close);
             notice.Show(owner);
         }
     }

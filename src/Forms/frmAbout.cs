@@ -18,6 +18,10 @@ namespace AboutForm
                 Dock = DockStyle.Fill,
                 TextAlign = ContentAlignment.MiddleCenter
             });
+            var cmdOK = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            Controls.Add(cmdOK);
+            AcceptButton = cmdOK;
+            CancelButton = cmdOK;
         }
     }
 }

@@ -24,7 +24,8 @@ namespace OptionsForm
             foreach (XElement section in options.Elements())
             {
                 var page = new TabPage(section.Name.LocalName);
-                var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+                var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+                page.AutoScroll = true;
                 table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200));
                 table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
                 foreach (XElement setting in section.Elements())
