@@ -32,7 +32,10 @@ namespace Tools
                 table.Controls.Add(new Label { Text = row.Item1, AutoSize = true, Anchor = AnchorStyles.Left });
                 table.Controls.Add(row.Item2);
             }
+            var cmdClose = new Button { Text = "Close", DialogResult = DialogResult.Cancel };
+            CancelButton = cmdClose;
             table.Controls.Add(cmdSave);
+            table.Controls.Add(cmdClose);
             table.Controls.Add(lblStatus);
             cmdSave.Click += cmdSave_Click;
             Controls.Add(table);

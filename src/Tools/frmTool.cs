@@ -43,10 +43,12 @@ namespace Tools
                 if (dialog.ShowDialog(this) == DialogResult.OK) txtDestination.Text = dialog.SelectedPath;
             };
             cmdStart.Click += cmdStart_Click;
-            var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 150, FlowDirection = FlowDirection.TopDown };
+            var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 160, FlowDirection = FlowDirection.TopDown };
             bottom.Controls.Add(Row(new Label { Text = "Format", Width = 80 }, cboFormat));
             bottom.Controls.Add(Row(new Label { Text = "Destination", Width = 80 }, txtDestination, cmdBrowse));
-            bottom.Controls.Add(cmdStart);
+            var cmdClose = new Button { Text = "Close", Width = 100, DialogResult = DialogResult.Cancel };
+            CancelButton = cmdClose;
+            bottom.Controls.Add(Row(cmdStart, cmdClose));
             bottom.Controls.Add(prgProgress);
             bottom.Controls.Add(lblStatus);
             Controls.Add(pnlOptions);
