@@ -2418,7 +2418,8 @@ namespace AudioConverter
 
         /// <summary>
         /// Opens the destination root when the checkbox is set. This is txtDestinationPath, not the
-        /// batch subfolder. It then runs the EventWhenFinished command through the shell.
+        /// batch subfolder. It then runs the EventWhenFinished command through the shell, and
+        /// the chosen PC operation.
         /// Process.Start with a single string treats it as a file or document to open, not as a
         /// command line with arguments.
         /// </summary>
