@@ -147,6 +147,12 @@ namespace CSAudioPlayer
 
         internal AudioPlayer Player { get; set; }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) clock.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

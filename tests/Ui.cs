@@ -111,6 +111,9 @@ namespace AudioConverter.Tests
             timer.Start();
             typeof(frmMain).Assembly.GetType("AudioConverter.Program").GetMethod("Main", Any).Invoke(null, null);
             timer.Dispose();
+            // Windows that outlive the main one, such as the registration notice, go with it, so
+            // that the next test starts with none.
+            foreach (Form left in Application.OpenForms.Cast<Form>().ToList()) left.Dispose();
             if (failure != null) throw new Exception(failure.Message, failure);
         }
 
