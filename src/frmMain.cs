@@ -2051,6 +2051,9 @@ namespace AudioConverter
                     {
                         txtDestinationPath.Text = fbDialog.SelectedPath;
                         if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\") txtDestinationPath.Text += "\\";
+                        XElement xelement = XElement.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\" + "\\Options.xml");
+                        xelement.Element("General").Element("DestinationPath").Value = txtDestinationPath.Text;
+                        xelement.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\" + "\\Options.xml");
                     }
                 }
             }

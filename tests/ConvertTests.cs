@@ -149,6 +149,29 @@ namespace AudioConverter.Tests
         }
 
         [Fact]
+        public void AFolderChosenWithSelectIsStoredAndReceivesTheNextConversion()
+        {
+            Ui.Fresh();
+            string a = Ui.Tone("a.wav", 1);
+            string chosen = Path.Combine(Ui.Home, "chosen");
+            Directory.CreateDirectory(chosen);
+            Ui.Start(main =>
+            {
+                Ui.Drop(main, a);
+                Ui.WhenShown("DialogForm", f =>
+                {
+                    Ui.Get<FolderBrowserDialog>(f, "owner").SelectedPath = chosen;
+                    f.DialogResult = DialogResult.OK;
+                });
+                Ui.Get<TabControl>(main, "tabControl1").SelectedIndex = 1;
+                Ui.Click(main, "cmdSelectPath");
+                Assert.Equal(chosen + "\\", Ui.Option("General/DestinationPath"));
+                Ui.Click(main, "cmdConvert");
+            });
+            Assert.InRange(Ui.Seconds(Path.Combine(chosen, "a.mp3")), 0.9, 1.1);
+        }
+
+        [Fact]
         public void ABatchRunsTheStartAndEndEventsAndThePcOperation()
         {
             Ui.Fresh();
