@@ -313,6 +313,7 @@ namespace AudioConverter
         /// Shutdown waits for both engines. An active conversion is cancelled, and the loop pumps
         /// messages so the converter can reach Ready. The player is resumed, then stopped, and the
         /// loop waits for Stopped. The list is saved before the reference is dropped.
+        /// A cancelled batch ends through _stop, and the window closes once convert() is done.
         /// </summary>
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -322,12 +323,20 @@ namespace AudioConverter
                 {
                     if (audioConverter.OperationState == OperationState.InProgress)
                     {
+                        _stop = true;
                         audioConverter.Cancel();
                         while (audioConverter.OperationState != OperationState.Ready)
                         {
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(100);
                         }
+                        // This close runs inside convert()'s DoEvents loop, where Mono loses the quit
+                        // message of the main window: it closes again once the batch is over.
+                        EventHandler closeWhenIdle = null;
+                        closeWhenIdle = (s, a) => { if (audioConverter != null) return; Application.Idle -= closeWhenIdle; Close(); };
+                        Application.Idle += closeWhenIdle;
+                        e.Cancel = true;
+                        return;
                     }
                 }
 

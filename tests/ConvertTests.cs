@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -169,6 +171,35 @@ namespace AudioConverter.Tests
                 Ui.Click(main, "cmdConvert");
             });
             Assert.InRange(Ui.Seconds(Path.Combine(chosen, "a.mp3")), 0.9, 1.1);
+        }
+
+        [Fact]
+        public void ExitDuringAConversionLetsTheProgramEnd()
+        {
+            Ui.Fresh();
+            string a = Ui.Tone("a.wav", 300);
+            Exception failure = null;
+            var program = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    Ui.Start(main =>
+                    {
+                        Ui.Drop(main, a);
+                        ChooseQuality(main, "MP3", "128", "44100", "2");
+                        // Both clicks come as posted messages, as a user's clicks do; Exit comes
+                        // while convert() pumps them.
+                        Task.Delay(500).ContinueWith(t => main.BeginInvoke((Action)(() => Ui.Click(main, "exitToolStripMenuItem"))));
+                        main.BeginInvoke((Action)(() => Ui.Click(main, "cmdConvert")));
+                    }, false);
+                }
+                catch (Exception ex) { failure = ex; }
+            }) { IsBackground = true };
+            program.SetApartmentState(System.Threading.ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(30000), "Program.Main is still running after Exit");
+            Assert.Null(failure);
+            Assert.Contains("Canceled.", File.ReadAllText(Core.Funs.GetLogPath() + "Log.txt"));
         }
 
         [Fact]

@@ -95,8 +95,8 @@ namespace AudioConverter.Tests
             return XElement.Load(OptionsPath).Element(parts[0]).Element(parts[1]).Value;
         }
 
-        /// <summary>Runs Program.Main; the body runs once the main window is up, then the window is closed.</summary>
-        public static void Start(Action<frmMain> body)
+        /// <summary>Runs Program.Main; the body runs once the main window is up, then the window is closed unless close is false.</summary>
+        public static void Start(Action<frmMain> body, bool close = true)
         {
             Exception failure = null;
             var timer = new Timer { Interval = 200 };
@@ -106,7 +106,7 @@ namespace AudioConverter.Tests
                 frmMain main = Application.OpenForms.OfType<frmMain>().First();
                 try { body(main); }
                 catch (Exception ex) { failure = ex; }
-                main.Close();
+                if (close) main.Close();
             };
             timer.Start();
             typeof(frmMain).Assembly.GetType("AudioConverter.Program").GetMethod("Main", Any).Invoke(null, null);
