@@ -2060,9 +2060,9 @@ namespace AudioConverter
                     {
                         txtDestinationPath.Text = fbDialog.SelectedPath;
                         if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\") txtDestinationPath.Text += "\\";
-                        XElement xelement = XElement.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\" + "\\Options.xml");
+                        XElement xelement = XElement.Load(Core.Funs.GetOptionsPath());
                         xelement.Element("General").Element("DestinationPath").Value = txtDestinationPath.Text;
-                        xelement.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\" + "\\Options.xml");
+                        xelement.Save(Core.Funs.GetOptionsPath());
                     }
                 }
             }
