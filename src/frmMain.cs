@@ -852,7 +852,7 @@ namespace AudioConverter
 
         /// <summary>
         /// Offers to remove a row whose file is missing. Returns false when the list is empty or
-        /// the user declines removal.
+        /// the file is missing, whether the user removes the row or not.
         /// </summary>
         bool CheckFileExists(string file)
         {
@@ -865,7 +865,7 @@ namespace AudioConverter
                     if (result == System.Windows.Forms.DialogResult.Yes)
                     {
                         btnRemove_Click(this, null);
-                        return true;
+                        return false;
                     }
                     else if (result == System.Windows.Forms.DialogResult.No)
                     {
