@@ -30,6 +30,7 @@ namespace AudioConverter
         /// Lets a right-click on empty space restore the selection; see listViewPlus1_MouseUp.
         /// </summary>
         System.Windows.Forms.ListViewItem lastSelectedItem;
+        ContextMenuStrip rClickMenu;
         private System.Windows.Forms.ContextMenu _contextMenu;
         /// <summary>
         /// Replaced by cmdConvert_Click with the list's current files just before convert() runs.
@@ -785,9 +786,9 @@ namespace AudioConverter
         }
 
         /// <summary>
-        /// Right-click builds a fresh menu each time. A click on empty space can clear the
-        /// selection, so the last selected row is selected again; the menu actions read
-        /// SelectedIndices[0] and need a selection.
+        /// Right-click builds a fresh menu each time and disposes the one before it. A click on
+        /// empty space can clear the selection, so the last selected row is selected again; the
+        /// menu actions read SelectedIndices[0] and need a selection.
         /// </summary>
         private void listViewPlus1_MouseUp(object sender, MouseEventArgs e)
         {
@@ -803,7 +804,8 @@ namespace AudioConverter
                     if (e.Button == MouseButtons.Right)
                     {
 
-                        ContextMenuStrip rClickMenu = new ContextMenuStrip()
+                        if (rClickMenu != null) rClickMenu.Dispose();
+                        rClickMenu = new ContextMenuStrip()
                         {
                             Items =
                             {
