@@ -108,7 +108,7 @@ namespace AudioConverter
             this.lblEmptyListViewMessage = new System.Windows.Forms.Label();
             this.listViewPlus1 = new ListViewPlusLib.ListViewPlus();
             this.pnlPlayerLength = new System.Windows.Forms.Panel();
-            this.GunsNRosesGuitarist = new System.Windows.Forms.Label();
+            this.lblPositionSeparator = new System.Windows.Forms.Label();
             this.lblPositionTotal = new System.Windows.Forms.Label();
             this.lblPositionCurrent = new System.Windows.Forms.Label();
             this.audioVisualization1 = new CSAudioPlayer.AudioVisualization();
@@ -927,7 +927,7 @@ namespace AudioConverter
             // pnlPlayerLength
             // 
             this.pnlPlayerLength.BackColor = System.Drawing.Color.Black;
-            this.pnlPlayerLength.Controls.Add(this.GunsNRosesGuitarist);
+            this.pnlPlayerLength.Controls.Add(this.lblPositionSeparator);
             this.pnlPlayerLength.Controls.Add(this.lblPositionTotal);
             this.pnlPlayerLength.Controls.Add(this.lblPositionCurrent);
             this.pnlPlayerLength.Location = new System.Drawing.Point(486, 18);
@@ -935,16 +935,16 @@ namespace AudioConverter
             this.pnlPlayerLength.Size = new System.Drawing.Size(147, 27);
             this.pnlPlayerLength.TabIndex = 1;
             // 
-            // GunsNRosesGuitarist
+            // lblPositionSeparator
             // 
-            this.GunsNRosesGuitarist.AutoSize = true;
-            this.GunsNRosesGuitarist.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.GunsNRosesGuitarist.ForeColor = System.Drawing.Color.Green;
-            this.GunsNRosesGuitarist.Location = new System.Drawing.Point(69, 5);
-            this.GunsNRosesGuitarist.Name = "GunsNRosesGuitarist";
-            this.GunsNRosesGuitarist.Size = new System.Drawing.Size(12, 16);
-            this.GunsNRosesGuitarist.TabIndex = 188;
-            this.GunsNRosesGuitarist.Text = "/";
+            this.lblPositionSeparator.AutoSize = true;
+            this.lblPositionSeparator.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.lblPositionSeparator.ForeColor = System.Drawing.Color.Green;
+            this.lblPositionSeparator.Location = new System.Drawing.Point(69, 5);
+            this.lblPositionSeparator.Name = "lblPositionSeparator";
+            this.lblPositionSeparator.Size = new System.Drawing.Size(12, 16);
+            this.lblPositionSeparator.TabIndex = 188;
+            this.lblPositionSeparator.Text = "/";
             // 
             // lblPositionTotal
             // 
@@ -1731,7 +1731,7 @@ namespace AudioConverter
         private System.Windows.Forms.ImageList imageListConverter;
         private System.Windows.Forms.Panel pnlItems;
         private System.Windows.Forms.Panel pnlPlayerLength;
-        private System.Windows.Forms.Label GunsNRosesGuitarist;
+        private System.Windows.Forms.Label lblPositionSeparator;
         private System.Windows.Forms.Label lblPositionTotal;
         private System.Windows.Forms.Label lblPositionCurrent;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;

@@ -1609,7 +1609,7 @@ namespace AudioConverter
 
                 pnlPlayerLength.BackColor = audioVisualization1.BackColor;
                 lblPositionCurrent.ForeColor = audioVisualization1.ColorBase;
-                GunsNRosesGuitarist.ForeColor = audioVisualization1.ColorBase;
+                lblPositionSeparator.ForeColor = audioVisualization1.ColorBase;
                 lblPositionTotal.ForeColor = audioVisualization1.ColorBase;
 
                 pnlPlayerLength.Visible = false;
