@@ -2263,7 +2263,7 @@ namespace AudioConverter
 
                         lblProgressCurrentPercent.Text = e.Number.ToString() + "%";
                         lblProgressTotalItems.Text = "Item " + (itemindex + 1) + " / " + (prgTotal.Maximum / 100);
-                        lblProgressTotalPercent.Text = System.Math.Round(((double)(100 * (double)(prgTotal.Value) / (double)prgTotal.Maximum))).ToString() + "%";
+                        lblProgressTotalPercent.Text = System.Math.Round(100 * (double)prgTotal.Value / prgTotal.Maximum).ToString() + "%";
                         // Once a stop is requested, the per-file bar stops following progress.
                         if (!_stop) prgCurrent.Value = e.Number;
                     });
